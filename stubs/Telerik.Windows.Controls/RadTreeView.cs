@@ -60,8 +60,9 @@ namespace Telerik.Windows.Controls
                 }
                 if (expand)
                 {
-                    // The children get their containers only when the expanded item is laid out.
-                    container.IsExpanded = true;
+                    // SetCurrentValue keeps a style's binding of IsExpanded; the children get their
+                    // containers only when the expanded item is laid out.
+                    container.SetCurrentValue(TreeViewItem.IsExpandedProperty, true);
                     container.UpdateLayout();
                 }
                 parent = container;
