@@ -57,7 +57,8 @@ namespace FileExplorerExample
                 var hasTextFiles = Directory.GetFiles(t.FullPath, "*.txt");
                 if (hasTextFiles.Length > 0)
                 {
-                    _main.Childs.Add(d);
+                    if (!_main.Childs.Contains(d))
+                        _main.Childs.Add(d);
                     d.Childs.Add(t);
                 }
                 LoadChilds(t);    

@@ -20,6 +20,9 @@ namespace FileExplorerExample.Tests
             Directory.CreateDirectory(this.workDirectory);
             Directory.SetCurrentDirectory(this.workDirectory);
             this.MakeFile("GG", "AA", "OurTestFile8.txt");
+            this.MakeFile("GG", "AA", "readme.md");
+            this.MakeFile("GG", "BB", "b.txt");
+            this.MakeFile("Empty", "readme.md");
             this.MakeFile("root.txt");
         }
 
@@ -44,16 +47,40 @@ namespace FileExplorerExample.Tests
             DirectoryFile root = Assert.Single(FileModel.FileModelDataSource);
             Assert.True(root.IsRoot && root.IsDirectory);
             Assert.Null(root.Parent);
-            Assert.Equal(new[] { "GG", "root.txt" }, root.Childs.Select(c => c.Name));
             DirectoryFile gg = root.Childs[0];
             Assert.True(!gg.IsRoot && gg.IsDirectory);
             Assert.Same(root, gg.Parent);
-            DirectoryFile aa = Assert.Single(gg.Childs);
+            DirectoryFile aa = gg.Childs.Single(c => c.Name == "AA");
+            Assert.Same(gg, aa.Parent);
             DirectoryFile file = Assert.Single(aa.Childs);
             Assert.Equal("OurTestFile8.txt", file.Name);
-            Assert.False(file.IsDirectory);
+            Assert.True(!file.IsRoot && !file.IsDirectory);
             Assert.Same(aa, file.Parent);
-            Assert.False(root.Childs[1].IsDirectory);
+        }
+
+        [Fact]
+        public void ListsEachFolderOnceWithOnlyTheTextFiles()
+        {
+            new FileModel();
+
+            DirectoryFile root = FileModel.FileModelDataSource[0];
+            Assert.Equal(new[] { "GG", "root.txt" }, root.Childs.Select(c => c.Name));
+            // The order of subfolders is the file system's.
+            Assert.Equal(new[] { "AA", "BB" }, root.Childs[0].Childs.Select(c => c.Name).OrderBy(n => n));
+            DirectoryFile aa = root.Childs[0].Childs.Single(c => c.Name == "AA");
+            Assert.Equal(new[] { "OurTestFile8.txt" }, aa.Childs.Select(c => c.Name));
+        }
+
+        [Fact]
+        public void FindsTheFileThatWindow2SelectsOnLoad()
+        {
+            new FileModel();
+
+            string path = Path.Combine(@"C:\foo", "GG", "AA", "OurTestFile8.txt");
+            DirectoryFile check = FileModel.FileModelDataSource.FirstOrDefaultFromMany(p => p.Childs, p => p.FullPath == path);
+            Assert.NotNull(check);
+            Assert.Equal(new DirectoryInfo(@"C:\foo").Name + "|GG|AA|OurTestFile8.txt", check.GetFullPath());
+            Assert.Null(FileModel.FileModelDataSource.FirstOrDefaultFromMany(p => p.Childs, p => p.FullPath == path + "x"));
         }
     }
 }
