@@ -85,17 +85,6 @@ namespace Telerik.Windows.Controls
         {
             return new RadTreeViewItem();
         }
-
-        protected override bool IsItemItsOwnContainerOverride(object item)
-        {
-            return item is RadTreeViewItem;
-        }
-
-        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
-        {
-            base.PrepareContainerForItemOverride(element, item);
-            ((RadTreeViewItem)element).Item = item;
-        }
     }
 
     /// <summary>
@@ -104,24 +93,20 @@ namespace Telerik.Windows.Controls
     public class RadTreeViewItem : TreeViewItem
     {
         /// <summary>
-        /// The data item that this container shows.
+        /// The data item that this container shows, as its tree or parent item knows it.
         /// </summary>
-        public object Item { get; set; }
+        public object Item
+        {
+            get
+            {
+                ItemsControl owner = ItemsControl.ItemsControlFromItemContainer(this);
+                return owner == null ? null : owner.ItemContainerGenerator.ItemFromContainer(this);
+            }
+        }
 
         protected override DependencyObject GetContainerForItemOverride()
         {
             return new RadTreeViewItem();
-        }
-
-        protected override bool IsItemItsOwnContainerOverride(object item)
-        {
-            return item is RadTreeViewItem;
-        }
-
-        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
-        {
-            base.PrepareContainerForItemOverride(element, item);
-            ((RadTreeViewItem)element).Item = item;
         }
     }
 }
