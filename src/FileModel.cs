@@ -26,7 +26,10 @@ namespace FileExplorerExample
             {
                 DirectoryInfo inDir = new DirectoryInfo(item);
                 DirectoryFile t = new DirectoryFile(item, inDir.Name, false, true, _main);
-                // The subfolders are handed to LoadChilds, which decides what goes under the root.
+                // A first-level folder goes under the root by the same rule that LoadChilds uses
+                // below it.
+                if (Directory.GetFiles(item, "*.txt", SearchOption.AllDirectories).Length > 0)
+                    _main.Childs.Add(t);
                 LoadChilds(t);     
             }
             // Only .txt files directly in the root are listed here; deeper files come from
@@ -52,13 +55,11 @@ namespace FileExplorerExample
             {
                 DirectoryInfo inDir = new DirectoryInfo(item);
                 DirectoryFile t = new DirectoryFile(item, inDir.Name, false, true, d);
-                // A subfolder is attached to d only if it holds .txt files directly; its own
+                // A subfolder is attached to d only if it holds .txt files at some depth; its own
                 // descendants are still scanned either way.
-                var hasTextFiles = Directory.GetFiles(t.FullPath, "*.txt");
+                var hasTextFiles = Directory.GetFiles(t.FullPath, "*.txt", SearchOption.AllDirectories);
                 if (hasTextFiles.Length > 0)
                 {
-                    if (!_main.Childs.Contains(d))
-                        _main.Childs.Add(d);
                     d.Childs.Add(t);
                 }
                 LoadChilds(t);    

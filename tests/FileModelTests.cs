@@ -72,6 +72,20 @@ namespace FileExplorerExample.Tests
         }
 
         [Fact]
+        public void ListsEachFolderWithTextFilesAtAnyDepthUnderItsOwnParent()
+        {
+            this.MakeFile("Direct", "d.txt");
+            this.MakeFile("GG", "BB", "CC", "DD", "deep.txt");
+            new FileModel();
+
+            DirectoryFile root = FileModel.FileModelDataSource[0];
+            Assert.Equal(new[] { "Direct", "GG" }, root.Childs.Where(c => c.IsDirectory).Select(c => c.Name).OrderBy(n => n));
+            DirectoryFile bb = root.Childs.Single(c => c.Name == "GG").Childs.Single(c => c.Name == "BB");
+            Assert.Equal(new[] { "CC", "b.txt" }, bb.Childs.Select(c => c.Name));
+            Assert.Equal("deep.txt", bb.Childs[0].Childs.Single().Childs.Single().Name);
+        }
+
+        [Fact]
         public void FindsTheFileThatWindow2SelectsOnLoad()
         {
             new FileModel();
