@@ -108,10 +108,15 @@ namespace FileExplorerExample
                             return true;
                         }
                     }
-                    // Recurses straight into children, which finds only containers generated
-                    // already.
+                    // Expands the item and lays it out first, so that its children have containers
+                    // when it recurses; a match below ends the search, so no more folders open.
                     if(item.Items.Count > 0)
-                        ExpandAndSelectItem(item, itemToSelect);
+                    {
+                        item.IsExpanded = true;
+                        item.UpdateLayout();
+                        if (ExpandAndSelectItem(item, itemToSelect))
+                            return true;
+                    }
                 }
             }
             return false;
