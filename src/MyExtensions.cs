@@ -56,23 +56,25 @@ namespace FileExplorerExample
 	        var stack = new Stack<IEnumerator<TSource>>();
 	        stack.Push(source.GetEnumerator());
 
-	        while (stack.Count > 0) {
-	            if (stack.Peek().MoveNext()) {
-	                TSource current = stack.Peek().Current;
-	                // Each item is yielded before its children, giving pre-order: a parent always
-	                // comes before its descendants.
-	                yield return current;
+	        try {
+	            while (stack.Count > 0) {
+	                if (stack.Peek().MoveNext()) {
+	                    TSource current = stack.Peek().Current;
+	                    // Each item is yielded before its children, giving pre-order: a parent always
+	                    // comes before its descendants.
+	                    yield return current;
 
-	                // The selector must return a non-null sequence, even for a leaf; an empty one
-	                // is popped on the next pass.
-	                stack.Push(recursiveSelector(current).GetEnumerator());
-	            } else {
-	                stack.Pop().Dispose(); // dispose the enumerator at this level
+	                    // The selector must return a non-null sequence, even for a leaf; an empty one
+	                    // is popped on the next pass.
+	                    stack.Push(recursiveSelector(current).GetEnumerator());
+	                } else {
+	                    stack.Pop().Dispose(); // dispose the enumerator at this level
+	                }
 	            }
-	        }
-
-	        while (stack.Count > 0) {
-	            stack.Pop().Dispose(); // dispose underlying enumerators if the handling code breaks
+	        } finally {
+	            while (stack.Count > 0) {
+	                stack.Pop().Dispose(); // dispose underlying enumerators if the handling code breaks
+	            }
 	        }
 	    }
 
