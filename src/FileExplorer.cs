@@ -52,12 +52,9 @@ namespace FileExplorerExample
             // null for the rest, and they are skipped.
             for (int i = 0; i < Items.Count; i++)
             {
-                Action deferredLoad = null;
-                var containerFromIndex = ItemContainerGenerator.ContainerFromIndex(i) as RadTreeViewItem;
-                var childItemContainer = (object)containerFromIndex;
-                if (childItemContainer != null)
+                var item = ItemContainerGenerator.ContainerFromIndex(i) as RadTreeViewItem;
+                if (item != null)
                 {
-                    var item = childItemContainer as RadTreeViewItem;
                     item.IsSelected = false;
                     // At the top level, items are compared by reference.
                     if (item.Item == itemToSelect)
@@ -72,8 +69,8 @@ namespace FileExplorerExample
                     // Children get containers only after expansion and layout, so the deeper
                     // search is queued at ApplicationIdle instead of being run now.
                     item.IsExpanded = true;
-                    Dispatcher.BeginInvoke(deferredLoad = () =>
-                    ExpandAndSelectItem((ItemsControl)item, itemToSelect), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
+                    Dispatcher.BeginInvoke(new Action(() =>
+                    ExpandAndSelectItem(item, itemToSelect)), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
                     
                 }
             }
@@ -86,13 +83,12 @@ namespace FileExplorerExample
         {
             for (int i = 0; i < itemsControl.Items.Count; i++)
             {
-                var childItemContainer = itemsControl.ItemContainerGenerator.ContainerFromIndex(i) as RadTreeViewItem;
-                if (childItemContainer != null)
+                var item = itemsControl.ItemContainerGenerator.ContainerFromIndex(i) as RadTreeViewItem;
+                if (item != null)
                 {
-                    if (childItemContainer.IsSelected == true)
-                        childItemContainer.IsSelected = false;
+                    if (item.IsSelected)
+                        item.IsSelected = false;
 
-                    var item = childItemContainer as RadTreeViewItem;
                     // Below the top level, items match by FullPath, so an equal but different
                     // DirectoryFile instance is found too.
                     if (item.Item is DirectoryFile && itemToSelect is DirectoryFile)
