@@ -57,8 +57,8 @@ namespace FileExplorerExample
                 DirectoryFile t = new DirectoryFile(item, inDir.Name, false, true, d);
                 // A subfolder is attached to d only if it holds .txt files at some depth; its own
                 // descendants are still scanned either way.
-                var hasTextFiles = Directory.GetFiles(t.FullPath, "*.txt", SearchOption.AllDirectories);
-                if (hasTextFiles.Length > 0)
+                var textFiles = Directory.GetFiles(t.FullPath, "*.txt", SearchOption.AllDirectories);
+                if (textFiles.Length > 0)
                 {
                     d.Childs.Add(t);
                 }
